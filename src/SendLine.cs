@@ -1,0 +1,34 @@
+using System.IO;
+using System.Net;
+using System.Text;
+
+namespace CaptionService
+{
+    class SendLine
+    {
+        /// <summary>
+        /// Posts msg as a form field, preceded by a line break, with token as the bearer
+        /// credential. A non-success status makes GetResponse throw a WebException, which reaches
+        /// the caller.
+        /// </summary>
+        public static void Send(string msg, string token)
+        {
+            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create("https://notify-api.line.me/api/notify");
+            webRequest.Method = "POST";
+            webRequest.KeepAlive = true;
+            webRequest.ContentType = "application/x-www-form-urlencoded";
+            webRequest.Headers.Set("Authorization", "Bearer " + token);
+            string postData = "";
+            postData += "message=\r\n" + msg;
+            byte[] data = Encoding.UTF8.GetBytes(postData);
+
+            using (var stream = webRequest.GetRequestStream())
+            {
+                stream.Write(data, 0, data.Length);
+            }
+
+            var response = (HttpWebResponse)webRequest.GetResponse();
+            response.Close();
+        }
+    }
+}
