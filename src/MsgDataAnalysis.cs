@@ -187,6 +187,20 @@ namespace CaptionService
             field = new List<MachineField>();
         }
     }
+    /// <summary>
+    /// One field of a row; format stays null unless set, and a null attribute is not written.
+    /// </summary>
+    public class MachineField
+    {
+        [XmlText]
+        public string value;
+        [XmlAttribute("name")]
+        public string name;
+        [XmlAttribute("type")]
+        public string type;
+        [XmlAttribute("format")]
+        public string format;
+    }
     #endregion
 
     #region MSG_RecieveMassage

@@ -11,7 +11,7 @@ namespace CaptionService
     /// </summary>
     public class SoapClient
     {
-        private string sft_url = string.Empty;
+        private string sft_url = Properties.Settings.Default.CaptionService_WebReference_IntegrationEntry;
         private IntegrationEntry sftObj = new IntegrationEntry();
         private XmlMsgRecieve xmlRescieve = new XmlMsgRecieve();
 
@@ -51,6 +51,7 @@ namespace CaptionService
                 try
                 {
                     resp.msg = sftObj.invokeSrv(xml);
+                    resp.result = 1;
                 }
                 catch (Exception ex)
                 {
@@ -101,6 +102,7 @@ namespace CaptionService
                 try
                 {
                     resp.msg = sftObj.invokeSrv(xml);
+                    resp.result = 1;
                 }
                 catch (Exception ex)
                 {
