@@ -102,9 +102,9 @@ namespace CaptionService
                         foreach (var counterList in machines.kMachineCounterDownloadStd)
                         {
                             int mlIndex = int.Parse(counterList.Substring(18,1));
-                            if (string.Equals(CommonBase.szDownloadStandardTag[mlIndex], attr_no))
+                            if (string.Equals(CommonBase.downloadStandardList[mlIndex], attr_no))
                             {
-                                dataObj.SetTagValueText(machines.szProjIP, machines.szProjName, machines.tMachineCounterDownloadStd[mlIndex], attr_value);
+                                dataObj.SetTagValueText(machines.szProjIP, machines.szProjName, machines.tMachineCounterDownloadStd[machines.kMachineCounterDownloadStd.IndexOf(counterList)], attr_value);
                                 xmlResponse.payload.param.data.exec.status.description = "成功接收生產數據";
                                 xmlResponse.srvcode.value = "000";
                                 attrNoFinded = true;
