@@ -21,6 +21,17 @@ namespace Tests
         public static readonly string Tags = Path.Combine(Dir, "tags.txt");
 
         /// <summary>
+        /// Mono reads no application settings in the runner's domain, whose entry assembly is
+        /// unknown, so the middleware address of tests/App.config is given here.
+        /// </summary>
+        static Program()
+        {
+            System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(MainForm).Assembly
+                .GetType("CaptionService.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["CaptionService_WebReference_IntegrationEntry"] = "http://127.0.0.1:9999/IntegrationEntry3";
+        }
+
+        /// <summary>
         /// The runner's domain has no separator at the end of its base directory, which the
         /// program's own domain has and CommonBase.szIniPath relies on; the tests give it one.
         /// </summary>
@@ -106,9 +117,9 @@ namespace Tests
         public Func<string, string> Answer = xml => Program.Reply("0B2", "OK");
         public int FailFirst;
 
-        public Peer()
+        public Peer(int port = 0)
         {
-            Url = "http://127.0.0.1:" + Program.FreePort() + "/IntegrationEntry3";
+            Url = "http://127.0.0.1:" + (port == 0 ? Program.FreePort() : port) + "/IntegrationEntry3";
             listener.Prefixes.Add(Url + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
