@@ -170,3 +170,79 @@ namespace Tests
         }
     }
 }
+
+namespace Tests
+{
+    /// <summary>
+    /// The program started on machine M01 of project Plant1, with the middleware peer on the
+    /// configured address answering the standard list Temperature;Pressure;Speed, its own service
+    /// hosted at HostUrl, and M01 published.
+    /// </summary>
+    public sealed class Plant : IDisposable
+    {
+        public readonly Peer Middleware = new Peer(9999);
+        public readonly string HostUrl = "http://127.0.0.1:" + Program.FreePort() + "/";
+        public readonly MainForm Form;
+
+        public Plant(string extraIni = "", string extraTags = "")
+        {
+            Program.Files(
+                "machine.ini", "[info]\nip=127.0.0.1\nwsdl_host=" + HostUrl + "?wsdl\nwsdl_client=" + Middleware.Url + "?wsdl\nhost_prod=HP\nservice_prod=CROSS\nappid=APP\nacct=ACCT\n"
+                    + "[machine_M01]\nproj=Plant1\nip=127.0.0.1\nmachine_no=M01_NO\nmachine_status=M01_STATUS\nmachine_remark=M01_REMARK\n"
+                    + "machine_counter_01=M01_COUNT\nmachine_attrno_01=M01_SPEED\nmachine_attrno_T01=speed\nmachine_counters_UD01=M01_GOOD\nmachine_counters_UDT01=good_qty\n"
+                    + "machine_standards_0=M01_TEMP\nmachine_counterd_UD01=M01_TARGET\nmachine_counterd_UDT01=target_qty\nmachine_standardd_2=M01_SPEED_SET\n"
+                    + "machine_cmdreset_01=M01_RESET\nmachine_cmdreset_T01=reset_counter\n" + extraIni,
+                "detect.ini", "[machine_M01]\n=\n",
+                "tags.txt", "M01_NO=M01\nM01_STATUS=1\nM01_REMARK=running\nM01_COUNT=100\nM01_SPEED=120\nM01_GOOD=98\nM01_TEMP=65.5\nM01_TARGET=0\nM01_SPEED_SET=0\nM01_RESET=0\n" + extraTags);
+            Middleware.Answer = xml => xml.Contains("name=\"api.tags.get\"") ? Program.Reply("0B2", "OK", "api", "Temperature;Pressure;Speed") : Program.Reply("0B2", "OK");
+            Form = new MainForm();
+            Program.Call(Form, "MainForm_Load", Form, EventArgs.Empty);
+            Program.Click(Form, "metroButtonStartDect_Click");
+            lock (Middleware.Requests)
+            {
+                Middleware.Requests.Clear();
+            }
+        }
+
+        /// <summary>One scan, as the monitor timer runs it; returns the requests it sent.</summary>
+        public List<XmlDocument> Tick()
+        {
+            Program.Call(Form, "timer_TickScan", Form, EventArgs.Empty);
+            List<XmlDocument> sent = new List<XmlDocument>();
+            lock (Middleware.Requests)
+            {
+                foreach (string xml in Middleware.Requests)
+                {
+                    XmlDocument request = new XmlDocument();
+                    request.LoadXml(xml);
+                    sent.Add(request);
+                }
+                Middleware.Requests.Clear();
+            }
+            return sent;
+        }
+
+        /// <summary>Calls invokeSrv of the program's hosted service and returns its reply.</summary>
+        public XmlDocument Download(string xml)
+        {
+            using (WebClient client = new WebClient())
+            {
+                client.Headers["Content-Type"] = "text/xml; charset=utf-8";
+                client.Headers["SOAPAction"] = "\"http://tempuri.org/IWebService/invokeSrv\"";
+                XmlDocument envelope = new XmlDocument();
+                envelope.LoadXml(client.UploadString(HostUrl, "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><invokeSrv xmlns=\"http://tempuri.org/\"><xml>"
+                    + System.Security.SecurityElement.Escape(xml) + "</xml></invokeSrv></s:Body></s:Envelope>"));
+                XmlDocument reply = new XmlDocument();
+                reply.LoadXml(envelope.GetElementsByTagName("invokeSrvResult")[0].InnerText);
+                return reply;
+            }
+        }
+
+        public void Dispose()
+        {
+            Program.Click(Form, "metroButtonStop_Click");
+            Form.Dispose();
+            Middleware.Dispose();
+        }
+    }
+}
