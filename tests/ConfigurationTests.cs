@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Transactions;
 using System.Windows.Forms;
 using CaptionService;
 using MetroFramework.Controls;
@@ -13,7 +14,10 @@ namespace Tests
     {
         private const string Dsn = @"SOFTWARE\ODBC\ODBC.INI\bwdb_access";
 
-        /// <summary>A configuration database of two projects, registered as the DSN.</summary>
+        /// <summary>
+        /// A configuration database of two projects, registered as the DSN; opened outside the
+        /// ambient transaction that Mono's ServiceHost leaves on the thread (see stubs/OleDb).
+        /// </summary>
         private static string Database()
         {
             string file = Path.Combine(Program.Dir, "bwcfg.db");
@@ -21,7 +25,10 @@ namespace Tests
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + file))
             using (SqliteCommand command = connection.CreateCommand())
             {
-                connection.Open();
+                using (new TransactionScope(TransactionScopeOption.Suppress))
+                {
+                    connection.Open();
+                }
                 command.CommandText = "CREATE TABLE pProject (ProjIdbw INTEGER, ProjName TEXT, ProjIP TEXT, AccessSecurityCode TEXT); CREATE TABLE pNode (ProjNodeIdbw INTEGER, ProjIdbw INTEGER);"
                     + string.Concat(new[] { "tAnalog", "tDiscrete", "tText", "tAcc", "tCalcAnalog", "tCalcDiscrete" }.Select(t => "CREATE TABLE " + t + " (ProjNodeIdbw INTEGER, TagName TEXT);"))
                     + "INSERT INTO pProject VALUES (1, 'Plant1', '10.1.1.1', 'A1'), (2, 'O''Neil', '10.1.1.2', 'A2'); INSERT INTO pNode VALUES (10, 1), (20, 2);"
@@ -62,6 +69,7 @@ namespace Tests
 
                 using (SqliteConnection connection = new SqliteConnection("Data Source=" + file))
                 using (SqliteCommand command = new SqliteCommand("INSERT INTO pProject VALUES (3, 'Plant3', '', '')", connection))
+                using (new TransactionScope(TransactionScopeOption.Suppress))
                 {
                     connection.Open();
                     command.ExecuteNonQuery();

@@ -5,6 +5,7 @@
 using System;
 using System.Data.Common;
 using System.IO;
+using System.Transactions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -29,7 +30,13 @@ namespace System.Data.OleDb
             {
                 throw new FileNotFoundException("Could not find file '" + file + "'.", file);
             }
-            connection.Open();
+            // Mono's ServiceHost leaves a completed ambient transaction scope on the thread that
+            // opened and closed it (the window's), and SqliteConnection.Open reads
+            // Transaction.Current, which then throws; the connection is opened outside it.
+            using (new TransactionScope(TransactionScopeOption.Suppress))
+            {
+                connection.Open();
+            }
         }
 
         public void Close()
