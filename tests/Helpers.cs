@@ -184,19 +184,23 @@ namespace Tests
         public readonly string HostUrl = "http://127.0.0.1:" + Program.FreePort() + "/";
         public readonly MainForm Form;
 
-        public Plant(string extraIni = "", string extraTags = "")
+        public Plant(string tags = "M01_REMARK=running\n", Action<MainForm> beforePublish = null)
         {
             Program.Files(
                 "machine.ini", "[info]\nip=127.0.0.1\nwsdl_host=" + HostUrl + "?wsdl\nwsdl_client=" + Middleware.Url + "?wsdl\nhost_prod=HP\nservice_prod=CROSS\nappid=APP\nacct=ACCT\n"
                     + "[machine_M01]\nproj=Plant1\nip=127.0.0.1\nmachine_no=M01_NO\nmachine_status=M01_STATUS\nmachine_remark=M01_REMARK\n"
                     + "machine_counter_01=M01_COUNT\nmachine_attrno_01=M01_SPEED\nmachine_attrno_T01=speed\nmachine_counters_UD01=M01_GOOD\nmachine_counters_UDT01=good_qty\n"
                     + "machine_standards_0=M01_TEMP\nmachine_counterd_UD01=M01_TARGET\nmachine_counterd_UDT01=target_qty\nmachine_standardd_2=M01_SPEED_SET\n"
-                    + "machine_cmdreset_01=M01_RESET\nmachine_cmdreset_T01=reset_counter\n" + extraIni,
+                    + "machine_cmdreset_01=M01_RESET\nmachine_cmdreset_T01=reset_counter\n",
                 "detect.ini", "[machine_M01]\n=\n",
-                "tags.txt", "M01_NO=M01\nM01_STATUS=1\nM01_REMARK=running\nM01_COUNT=100\nM01_SPEED=120\nM01_GOOD=98\nM01_TEMP=65.5\nM01_TARGET=0\nM01_SPEED_SET=0\nM01_RESET=0\n" + extraTags);
+                "tags.txt", "M01_NO=M01\nM01_STATUS=1\nM01_COUNT=100\nM01_SPEED=120\nM01_GOOD=98\nM01_TEMP=65.5\nM01_TARGET=0\nM01_SPEED_SET=0\nM01_RESET=0\n" + tags);
             Middleware.Answer = xml => xml.Contains("name=\"api.tags.get\"") ? Program.Reply("0B2", "OK", "api", "Temperature;Pressure;Speed") : Program.Reply("0B2", "OK");
             Form = new MainForm();
             Program.Call(Form, "MainForm_Load", Form, EventArgs.Empty);
+            if (beforePublish != null)
+            {
+                beforePublish(Form);
+            }
             Program.Click(Form, "metroButtonStartDect_Click");
             lock (Middleware.Requests)
             {
@@ -243,6 +247,77 @@ namespace Tests
             Program.Click(Form, "metroButtonStop_Click");
             Form.Dispose();
             Middleware.Dispose();
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>A small SMTP listener on 127.0.0.1 that records each mail's envelope and text.</summary>
+    public sealed class MailBox : IDisposable
+    {
+        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        public readonly List<string> Mails = new List<string>();
+
+        public MailBox()
+        {
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public int Port
+        {
+            get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+        }
+
+        private void Serve()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try
+                {
+                    client = listener.AcceptTcpClient();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                using (client)
+                using (StreamReader reader = new StreamReader(client.GetStream()))
+                using (StreamWriter writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    writer.WriteLine("220 ready");
+                    StringBuilder mail = new StringBuilder();
+                    for (string line = reader.ReadLine(); line != null && !line.StartsWith("QUIT"); line = reader.ReadLine())
+                    {
+                        if (line.StartsWith("DATA"))
+                        {
+                            writer.WriteLine("354 go on");
+                            for (string text = reader.ReadLine(); text != "."; text = reader.ReadLine())
+                            {
+                                mail.AppendLine(text);
+                            }
+                            lock (Mails)
+                            {
+                                Mails.Add(mail.ToString());
+                            }
+                            mail.Clear();
+                        }
+                        else
+                        {
+                            mail.AppendLine(line);
+                        }
+                        writer.WriteLine("250 OK");
+                    }
+                    writer.WriteLine("221 bye");
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Stop();
         }
     }
 }
