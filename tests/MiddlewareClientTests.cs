@@ -28,6 +28,18 @@ namespace Tests
         }
 
         [Fact]
+        public void StartWithTheMiddlewareDownRetriesAndGoesOn()
+        {
+            string down = "http://127.0.0.1:" + Program.FreePort() + "/IntegrationEntry3?wsdl";
+            Program.Files("machine.ini", "[info]\nip=127.0.0.1\nwsdl_host=http://127.0.0.1:" + Program.FreePort() + "?wsdl\nwsdl_client=" + down + "\n");
+            using (MainForm form = new MainForm())
+            {
+                Program.Call(form, "MainForm_Load", form, System.EventArgs.Empty);
+                Assert.Contains(down + " unavailable", (string)Program.Field<ListBox>(form, "listBoxLogger").Items[0]);
+            }
+        }
+
+        [Fact]
         public void ResultFollowsTheReplyCodeAndMessageTheCall()
         {
             using (Peer middleware = new Peer())
