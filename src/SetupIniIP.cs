@@ -121,7 +121,8 @@ namespace CaptionService
             {
                 return -1;
             }
-            for (int i = start + 1; i < SectionEnd(lines, start); i++)
+            int end = SectionEnd(lines, start);
+            for (int i = start + 1; i < end; i++)
             {
                 int eq = lines[i].IndexOf('=');
                 if (eq >= 0 && string.Equals(lines[i].Substring(0, eq).Trim(), key, StringComparison.OrdinalIgnoreCase))
