@@ -305,7 +305,7 @@ namespace CaptionService
             }
             finally
             {
-                hashObj = null;
+                hashObj.Dispose();
             }
 
             // The timestamp goes to all four messages but the key only to the one named by

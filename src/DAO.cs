@@ -53,6 +53,7 @@ namespace CaptionService
             }
             catch (Exception ex)
             {
+                DBConn.Close();
                 throw ex;
             }
 
@@ -181,7 +182,10 @@ namespace CaptionService
             }
             else
             {
-                return data.GetValue("DBQ").ToString();
+                using (data)
+                {
+                    return data.GetValue("DBQ").ToString();
+                }
             }
         }
     }

@@ -127,6 +127,10 @@ namespace CaptionService
                 tMachineNo = machine.tMachineNo;
                 tMachineStatus = machine.tMachineStatus;
                 remarkTag = machine.szMachineRemark;
+                // Each machine starts from no reading, so nothing of the machine before it is sent.
+                machineNo = string.Empty;
+                machineStatus = -1;
+                remark = string.Empty;
                 // 取出 WebAccess 裡設定 Tag 的值
                 if (tMachineNo != string.Empty)
                 {

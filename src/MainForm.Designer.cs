@@ -373,7 +373,7 @@ namespace CaptionService
         private void metroButtonAddSendStandardTag_Click(object sender, EventArgs e)
         {
 
-            if (comboBoxSendStandardTag.SelectedIndex >= 0)
+            if (comboBoxSendStandardTag.SelectedIndex >= 0 && comboBoxSendStandardTag.SelectedIndex < Const.MAX_SEND_STANDARD_TAG)
             {
                 CommonBase.szSendStandardTag[comboBoxSendStandardTag.SelectedIndex] = metroTextBoxSendStandardTag.Text;
                 if (comboBoxSendStandardTag.SelectedIndex < comboBoxSendStandardTag.Items.Count - 1)
@@ -403,7 +403,7 @@ namespace CaptionService
         private void metroButtonAddDownloadStandardTag_Click(object sender, EventArgs e)
         {
 
-                if (comboBoxDownloadStandardTag.SelectedIndex >= 0)
+                if (comboBoxDownloadStandardTag.SelectedIndex >= 0 && comboBoxDownloadStandardTag.SelectedIndex < Const.MAX_DOWNLOAD_STANDARD_TAG)
                 {
                     CommonBase.szDownloadStandardTag[comboBoxDownloadStandardTag.SelectedIndex] = metroTextBoxDownloadStandardTag.Text;
                     if (comboBoxDownloadStandardTag.SelectedIndex < comboBoxDownloadStandardTag.Items.Count - 1)
@@ -472,7 +472,7 @@ namespace CaptionService
 
         private void comboBoxSendStandardTag_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (comboBoxSendStandardTag.SelectedIndex <= 100)
+            if (comboBoxSendStandardTag.SelectedIndex >= 0 && comboBoxSendStandardTag.SelectedIndex < Const.MAX_SEND_STANDARD_TAG)
             {
                 metroTextBoxSendStandardTag.Text = CommonBase.szSendStandardTag[comboBoxSendStandardTag.SelectedIndex];
             }
@@ -526,7 +526,12 @@ namespace CaptionService
 
         private void metroButtonTestMail_Click(object sender, EventArgs e)
         {
-            baseObj.nMailPort = int.Parse(metroTextBoxPort.Text);
+            int port;
+            if (!int.TryParse(metroTextBoxPort.Text, out port))
+            {
+                return;
+            }
+            baseObj.nMailPort = port;
             baseObj.szSmtp = metroTextBoxSMTP.Text;
             baseObj.szMailFrom = metroTextBoxMailFromAddress.Text;
             baseObj.szMailTo = metroTextBoxMailToAddress.Text;
@@ -562,7 +567,7 @@ namespace CaptionService
 
         private void comboBoxDownloadStandardTag_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (comboBoxDownloadStandardTag.SelectedIndex <= 100)
+            if (comboBoxDownloadStandardTag.SelectedIndex >= 0 && comboBoxDownloadStandardTag.SelectedIndex < Const.MAX_DOWNLOAD_STANDARD_TAG)
             {
                 metroTextBoxDownloadStandardTag.Text = CommonBase.szDownloadStandardTag[comboBoxDownloadStandardTag.SelectedIndex];
             }

@@ -411,6 +411,7 @@ namespace CaptionService
 
                     // The client URI is persisted only after a successful probe.
                     SetupIniIP.IniWriteValue("info", "wsdl_client", this.metroTextBoxClientWSDL.Text, CommonBase.szIniFileName);
+                    response.Close();
                     this.StartWebService();
                 }
                 else

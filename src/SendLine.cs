@@ -7,9 +7,9 @@ namespace CaptionService
     class SendLine
     {
         /// <summary>
-        /// Posts msg as a form field, preceded by a line break, with token as the bearer
-        /// credential. A non-success status makes GetResponse throw a WebException, which reaches
-        /// the caller.
+        /// Posts msg as a URL-encoded form field, preceded by a line break, with token as the
+        /// bearer credential. A post that fails, with a non-success status or no connection, is
+        /// dropped as SendMail drops a failed mail, so an alert never stops the scan that sent it.
         /// </summary>
         public static void Send(string msg, string token)
         {
@@ -19,16 +19,22 @@ namespace CaptionService
             webRequest.ContentType = "application/x-www-form-urlencoded";
             webRequest.Headers.Set("Authorization", "Bearer " + token);
             string postData = "";
-            postData += "message=\r\n" + msg;
+            postData += "message=" + WebUtility.UrlEncode("\r\n" + msg);
             byte[] data = Encoding.UTF8.GetBytes(postData);
 
-            using (var stream = webRequest.GetRequestStream())
+            try
             {
-                stream.Write(data, 0, data.Length);
-            }
+                using (var stream = webRequest.GetRequestStream())
+                {
+                    stream.Write(data, 0, data.Length);
+                }
 
-            var response = (HttpWebResponse)webRequest.GetResponse();
-            response.Close();
+                var response = (HttpWebResponse)webRequest.GetResponse();
+                response.Close();
+            }
+            catch (WebException)
+            {
+            }
         }
     }
 }

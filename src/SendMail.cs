@@ -21,11 +21,12 @@ namespace CaptionService
         {
             try
             {
+                // The port is set first: one out of range throws before any other setting changes.
+                smtpClient.Port = port;
                 smtpClient.DeliveryMethod = SmtpDeliveryMethod.Network;
                 smtpClient.UseDefaultCredentials = false;
                 smtpClient.EnableSsl = ssl;
                 smtpClient.Host = smtp;
-                smtpClient.Port = port;
 
                 sMailTo = to;
                 sMailCc = cc;
@@ -90,7 +91,7 @@ namespace CaptionService
                     catch (Exception)
                     {
                     }
-
+                    msg1.Dispose();
                 }
             }
             catch (Exception) 

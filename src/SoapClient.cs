@@ -77,8 +77,9 @@ namespace CaptionService
                     resp.result = -1; 
                 }
 
-                // msg becomes the second param's value; an empty param list gives an empty msg.
-                if (xmlRescieve.payload.param.data.datainfo.param.Count > 0)
+                // msg becomes the second param's value; a list of fewer than two params gives an
+                // empty msg.
+                if (xmlRescieve.payload.param.data.datainfo.param.Count > 1)
                 {
                     resp.msg = xmlRescieve.payload.param.data.datainfo.param[1].value;
                 }

@@ -69,9 +69,9 @@ namespace CaptionService
             bool machineFinded = false;
             foreach (var row in data.row)
             {
-                String machine_no = row.field[0].value;
-                String attr_no = row.field[4].value;
-                String attr_value = row.field[5].value;
+                String machine_no = row.field.Count > 0 ? row.field[0].value : string.Empty;
+                String attr_no = row.field.Count > 4 ? row.field[4].value : string.Empty;
+                String attr_value = row.field.Count > 5 ? row.field[5].value : string.Empty;
 
                 for (int counter = 0; counter < row.field.Count ; counter++)
                 {
@@ -150,9 +150,9 @@ namespace CaptionService
 
             foreach (var row in data.row)
             {
-                String machine_no = row.field[0].value;
-                String command_no = row.field[2].value;
-                String command_value = row.field[3].value;
+                String machine_no = row.field.Count > 0 ? row.field[0].value : string.Empty;
+                String command_no = row.field.Count > 2 ? row.field[2].value : string.Empty;
+                String command_value = row.field.Count > 3 ? row.field[3].value : string.Empty;
 
                 for (int counter = 0; counter < row.field.Count; counter++)
                 {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using CaptionService;
 using MetroFramework.Controls;
 using Xunit;
@@ -64,6 +65,27 @@ namespace Tests
                 plant.Tick();
                 Assert.Equal(2, box.Mails.Count);
                 Assert.Contains("Tag Communication Error: M01_REMARK", box.Mails[1]);
+            }
+        }
+
+        [Fact]
+        public void LineAlertCarriesTheWholeTagName()
+        {
+            using (LineNotify line = new LineNotify())
+            using (Plant plant = new Plant("", form =>
+            {
+                SetupIniIP.IniWriteValue("machine_M01", "machine_remark", "M01_R&D+1%", "machine.ini");
+                Program.Field<MetroCheckBox>(form, "metroCheckBoxEnableLine").Checked = true;
+                Program.Field<MetroTextBox>(form, "metroTextBoxToken").Text = "TOKEN";
+            }))
+            {
+                plant.Tick();
+                Assert.Equal("Bearer TOKEN \r\nTag Communication Error: M01_R&D+1%", line.Messages.Single());
+
+                Program.Field<WaDataStream>(plant.Form, "dataObj").szToken = "EXPIRED";
+                File.WriteAllText(Program.Tags, File.ReadAllText(Program.Tags).Replace("M01_GOOD=98", ""));
+                plant.Tick();
+                Assert.Equal("Bearer EXPIRED \r\nTag Communication Error: M01_GOOD", line.Messages[1]);
             }
         }
     }

@@ -151,6 +151,9 @@ namespace Tests
                 Assert.Equal("STATUS", CommonBase.szSendStandardTag[1]);
                 Assert.Equal("AVG", CommonBase.szDownloadStandardTag[2]);
 
+                Program.Field<ComboBox>(form, "comboBoxSendStandardTag").SelectedIndex = -1;
+                Program.Field<ComboBox>(form, "comboBoxDownloadStandardTag").SelectedIndex = -1;
+
                 Program.Click(form, "metroButtonDeleteIni_Click");
                 Assert.DoesNotContain("machine_M05", Program.Read("machine.ini"));
                 Assert.Empty(name.Items);

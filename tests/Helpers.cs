@@ -93,6 +93,19 @@ namespace Tests
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
+        /// <summary>The listener's next request, or null once it is closed.</summary>
+        public static HttpListenerContext Next(HttpListener listener)
+        {
+            try
+            {
+                return listener.GetContext();
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         /// <summary>A middleware answer in the shape XmlMsgRecieve reads.</summary>
         public static string Reply(string code, string message, params string[] parameters)
         {
@@ -129,12 +142,8 @@ namespace Tests
         {
             while (listener.IsListening)
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = listener.GetContext();
-                }
-                catch (Exception)
+                HttpListenerContext context = Program.Next(listener);
+                if (context == null)
                 {
                     return;
                 }
@@ -318,6 +327,65 @@ namespace Tests
         public void Dispose()
         {
             listener.Stop();
+        }
+    }
+}
+
+namespace Tests
+{
+    /// <summary>
+    /// The LINE Notify service on 127.0.0.1: requests for https://notify-api.line.me/ are sent
+    /// here over HTTP, and each post is recorded as its Authorization header and its message
+    /// field, decoded as a form is. It answers 401 to any token but TOKEN.
+    /// </summary>
+    public sealed class LineNotify : IDisposable, IWebRequestCreate
+    {
+        private static string address;
+        private readonly HttpListener listener = new HttpListener();
+        public readonly List<string> Messages = new List<string>();
+
+        public LineNotify()
+        {
+            address = "http://127.0.0.1:" + Program.FreePort() + "/";
+            WebRequest.RegisterPrefix("https://notify-api.line.me/", this);
+            listener.Prefixes.Add(address);
+            listener.Start();
+            new Thread(Serve) { IsBackground = true }.Start();
+        }
+
+        public WebRequest Create(Uri uri)
+        {
+            return WebRequest.Create(address + uri.PathAndQuery.Substring(1));
+        }
+
+        private void Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context = Program.Next(listener);
+                if (context == null)
+                {
+                    return;
+                }
+                string form = new StreamReader(context.Request.InputStream).ReadToEnd();
+                foreach (string pair in form.Split('&'))
+                {
+                    if (pair.StartsWith("message="))
+                    {
+                        lock (Messages)
+                        {
+                            Messages.Add(context.Request.Headers["Authorization"] + " " + WebUtility.UrlDecode(pair.Substring(8)));
+                        }
+                    }
+                }
+                context.Response.StatusCode = context.Request.Headers["Authorization"] == "Bearer TOKEN" ? 200 : 401;
+                context.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            listener.Close();
         }
     }
 }

@@ -55,6 +55,11 @@ namespace Tests
                 Assert.Equal(1, resp.result);
                 Assert.Equal("stored", resp.msg);
 
+                middleware.Answer = xml => Program.Reply("0B2", "OK", "api");
+                resp = client.GetSFTList("<request/>", 1);
+                Assert.Equal(1, resp.result);
+                Assert.Equal("", resp.msg);
+
                 middleware.Answer = xml => Program.Reply("0A1", "bad key");
                 resp = client.GetSFTList("<request/>", 1);
                 Assert.Equal(-1, resp.result);

@@ -63,6 +63,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AMachineWithoutAStatusTagSendsNoStatusOfTheMachineBefore()
+        {
+            using (Plant plant = new Plant("M01_REMARK=running\nM02_NO=M02\n", form =>
+            {
+                SetupIniIP.IniWriteValue("machine_M02", "machine_no", "M02_NO", "machine.ini");
+                CommonBase.szDetectList.Add("machine_M02");
+            }))
+            {
+                Assert.Equal(new[] { "1:machine_no=M01,machine_status=1,remark=running" }, Rows(plant.Tick()[0]));
+            }
+        }
+
+        [Fact]
         public void NegativeStatusIsNotSentAndAnotherCodeTurnsTheLightOrange()
         {
             using (Plant plant = new Plant())
