@@ -502,8 +502,7 @@ namespace CaptionService
             this.baseObj.szProjIP = this.metroLabelDetectIP.Text;
 
             // Mail settings are copied only when mail is enabled and both the SMTP and To fields
-            // are filled. Otherwise baseObj keeps its earlier values, and those are still written
-            // to the INI below.
+            // are filled. Otherwise baseObj keeps its earlier values, and the INI keeps its own.
             if (this.metroCheckBoxEnableMail.Checked && this.metroTextBoxSMTP.Text != "" && this.metroTextBoxMailToAddress.Text != "")
             {
                 // int.Parse throws FormatException if the port box is empty or not numeric, so
@@ -522,10 +521,12 @@ namespace CaptionService
                 this.baseObj.szMailPwd = Convert.ToBase64String(Encoding.UTF8.GetBytes(this.metroTextBoxMailPwd.Text));
             }
 
-            // The token is replaced only when LINE is enabled and the token box is not empty.
+            // The token is replaced and saved only when LINE is enabled and the token box is not
+            // empty.
             if (this.metroCheckBoxEnableLine.Checked && this.metroTextBoxToken.Text != "")
             {
                 this.baseObj.szLineToken = this.metroTextBoxToken.Text;
+                SetupIniIP.IniWriteValue("line", "token", this.baseObj.szLineToken, CommonBase.szIniFileName);
             }
 
             // Write mail/line_configurations into ini
@@ -534,33 +535,30 @@ namespace CaptionService
             SetupIniIP.IniWriteValue("info", "host_prod", this.baseObj.szHostProdName, CommonBase.szIniFileName);
             SetupIniIP.IniWriteValue("info", "service_prod", this.baseObj.szServiceProdName, CommonBase.szIniFileName);
 
-            // These writes run whether or not mail is enabled, so a disabled setup still rewrites
-            // the mail section.
-            SetupIniIP.IniWriteValue("mail", "port", this.baseObj.nMailPort.ToString(), CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "smtp", this.baseObj.szSmtp, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "from", this.baseObj.szMailFrom, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "to", this.baseObj.szMailTo, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "cc", this.baseObj.szMailCc, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "account", this.baseObj.szMailAccount, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "pwd", this.baseObj.szMailPwd, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("mail", "subject", this.baseObj.szMAilSubject, CommonBase.szIniFileName);
-
             SetupIniIP.IniWriteValue("line", "code", this.baseObj.szLineAuthorizeCode, CommonBase.szIniFileName);
-            SetupIniIP.IniWriteValue("line", "token", this.baseObj.szLineToken, CommonBase.szIniFileName);
 
-            if (this.baseObj.bMailssl)
-            {
-                SetupIniIP.IniWriteValue("mail", "ssl", "true", CommonBase.szIniFileName);
-            }
-            else
-            {
-                SetupIniIP.IniWriteValue("mail", "ssl", "false", CommonBase.szIniFileName);
-            }
-
-
-            // Update the mail configurations
+            // Update the mail configurations. The mail section is written only here, with the
+            // values just copied, so a start with mail disabled keeps the saved settings.
             if (this.metroCheckBoxEnableMail.Checked && this.metroTextBoxSMTP.Text != "" && this.metroTextBoxMailToAddress.Text != "")
             {
+                SetupIniIP.IniWriteValue("mail", "port", this.baseObj.nMailPort.ToString(), CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "smtp", this.baseObj.szSmtp, CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "from", this.baseObj.szMailFrom, CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "to", this.baseObj.szMailTo, CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "cc", this.baseObj.szMailCc, CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "account", this.baseObj.szMailAccount, CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "pwd", this.baseObj.szMailPwd, CommonBase.szIniFileName);
+                SetupIniIP.IniWriteValue("mail", "subject", this.baseObj.szMAilSubject, CommonBase.szIniFileName);
+
+                if (this.baseObj.bMailssl)
+                {
+                    SetupIniIP.IniWriteValue("mail", "ssl", "true", CommonBase.szIniFileName);
+                }
+                else
+                {
+                    SetupIniIP.IniWriteValue("mail", "ssl", "false", CommonBase.szIniFileName);
+                }
+
                 // SMTP receives the password straight from the text box, not the Base64 form kept
                 // in baseObj.
                 SendMail.InitSmtpConfig(this.baseObj.szSmtp, this.baseObj.szMailFrom, this.baseObj.szMailTo, this.baseObj.szMailCc, this.baseObj.szMailAccount, this.metroTextBoxMailPwd.Text, this.baseObj.nMailPort, this.baseObj.szMAilSubject, this.baseObj.bMailssl);

@@ -185,7 +185,7 @@ namespace Tests
     /// <summary>
     /// The program started on machine M01 of project Plant1, with the middleware peer on the
     /// configured address answering the standard list Temperature;Pressure;Speed, its own service
-    /// hosted at HostUrl, and M01 published.
+    /// hosted at HostUrl, mail and LINE settings saved, and M01 published.
     /// </summary>
     public sealed class Plant : IDisposable
     {
@@ -200,7 +200,7 @@ namespace Tests
                     + "[machine_M01]\nproj=Plant1\nip=127.0.0.1\nmachine_no=M01_NO\nmachine_status=M01_STATUS\nmachine_remark=M01_REMARK\n"
                     + "machine_counter_01=M01_COUNT\nmachine_attrno_01=M01_SPEED\nmachine_attrno_T01=speed\nmachine_counters_UD01=M01_GOOD\nmachine_counters_UDT01=good_qty\n"
                     + "machine_standards_0=M01_TEMP\nmachine_counterd_UD01=M01_TARGET\nmachine_counterd_UDT01=target_qty\nmachine_standardd_2=M01_SPEED_SET\n"
-                    + "machine_cmdreset_01=M01_RESET\nmachine_cmdreset_T01=reset_counter\n",
+                    + "machine_cmdreset_01=M01_RESET\nmachine_cmdreset_T01=reset_counter\n[mail]\nsmtp=mail.plant.example\n[line]\ntoken=SAVED\n",
                 "detect.ini", "[machine_M01]\n=\n",
                 "tags.txt", "M01_NO=M01\nM01_STATUS=1\nM01_COUNT=100\nM01_SPEED=120\nM01_GOOD=98\nM01_TEMP=65.5\nM01_TARGET=0\nM01_SPEED_SET=0\nM01_RESET=0\n" + tags);
             Middleware.Answer = xml => xml.Contains("name=\"api.tags.get\"") ? Program.Reply("0B2", "OK", "api", "Temperature;Pressure;Speed") : Program.Reply("0B2", "OK");

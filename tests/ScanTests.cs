@@ -31,6 +31,8 @@ namespace Tests
             using (Plant plant = new Plant())
             {
                 Assert.Equal("true", SetupIniIP.IniReadValue("info", "auto", "machine.ini"));
+                Assert.Equal("mail.plant.example", SetupIniIP.IniReadValue("mail", "smtp", "machine.ini"));
+                Assert.Equal("SAVED", SetupIniIP.IniReadValue("line", "token", "machine.ini"));
                 Assert.False(Program.Field<MetroButton>(plant.Form, "metroButtonAdd").Enabled);
 
                 List<XmlDocument> sent = plant.Tick();
