@@ -529,7 +529,7 @@ namespace CaptionService
                 SetupIniIP.IniWriteValue("line", "token", this.baseObj.szLineToken, CommonBase.szIniFileName);
             }
 
-            // Write mail/line_configurations into ini
+            // Write the general settings and the LINE code into ini
             SetupIniIP.IniWriteValue("info", "appid", this.baseObj.szAppID, CommonBase.szIniFileName);
             SetupIniIP.IniWriteValue("info", "acct", this.baseObj.szAcct, CommonBase.szIniFileName);
             SetupIniIP.IniWriteValue("info", "host_prod", this.baseObj.szHostProdName, CommonBase.szIniFileName);
