@@ -501,13 +501,14 @@ namespace CaptionService
             this.baseObj.szServiceProdName = this.metroTextServiceProdName.Text;
             this.baseObj.szProjIP = this.metroLabelDetectIP.Text;
 
-            // Mail settings are copied only when mail is enabled and both the SMTP and To fields
-            // are filled. Otherwise baseObj keeps its earlier values, and the INI keeps its own.
-            if (this.metroCheckBoxEnableMail.Checked && this.metroTextBoxSMTP.Text != "" && this.metroTextBoxMailToAddress.Text != "")
+            // Mail settings are copied only when mail is enabled, both the SMTP and To fields are
+            // filled and the port is a number. Otherwise baseObj keeps its earlier values, and the
+            // INI keeps its own.
+            int mailPort = 0;
+            bool takeMail = this.metroCheckBoxEnableMail.Checked && this.metroTextBoxSMTP.Text != "" && this.metroTextBoxMailToAddress.Text != "" && int.TryParse(this.metroTextBoxPort.Text, out mailPort);
+            if (takeMail)
             {
-                // int.Parse throws FormatException if the port box is empty or not numeric, so
-                // detection stops starting partway through.
-                this.baseObj.nMailPort = int.Parse(this.metroTextBoxPort.Text);
+                this.baseObj.nMailPort = mailPort;
                 this.baseObj.szSmtp = this.metroTextBoxSMTP.Text;
                 this.baseObj.szMailFrom = this.metroTextBoxMailFromAddress.Text;
                 this.baseObj.szMailTo = this.metroTextBoxMailToAddress.Text;
@@ -539,7 +540,7 @@ namespace CaptionService
 
             // Update the mail configurations. The mail section is written only here, with the
             // values just copied, so a start with mail disabled keeps the saved settings.
-            if (this.metroCheckBoxEnableMail.Checked && this.metroTextBoxSMTP.Text != "" && this.metroTextBoxMailToAddress.Text != "")
+            if (takeMail)
             {
                 SetupIniIP.IniWriteValue("mail", "port", this.baseObj.nMailPort.ToString(), CommonBase.szIniFileName);
                 SetupIniIP.IniWriteValue("mail", "smtp", this.baseObj.szSmtp, CommonBase.szIniFileName);
