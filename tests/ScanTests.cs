@@ -28,7 +28,11 @@ namespace Tests
         [Fact]
         public void PublishSendsWhatChangedEachTick()
         {
-            using (Plant plant = new Plant())
+            using (Plant plant = new Plant("M01_REMARK=running\n", form =>
+            {
+                Program.Field<MetroCheckBox>(form, "metroCheckBoxEnableMail").Checked = true;
+                Program.Field<MetroTextBox>(form, "metroTextBoxMailToAddress").Text = "operator@plant.example";
+            }))
             {
                 Assert.Equal("true", SetupIniIP.IniReadValue("info", "auto", "machine.ini"));
                 Assert.Equal("mail.plant.example", SetupIniIP.IniReadValue("mail", "smtp", "machine.ini"));
