@@ -163,22 +163,21 @@ namespace CaptionService
         }
 
         /// <summary>
-        /// Clears a fixed 100 entries per array, so every matching MAX_ size in Const must be at
-        /// least 100 or this throws. Cleared entries become null, not empty strings.
+        /// Clears every entry of each array. Cleared entries become null, not empty strings.
         /// </summary>
         public void ClearTmpConfig()
         {
-            Array.Clear(szCounterTmp, 0, 100);
-            Array.Clear(szAttrNoTmp, 0, 100);
-            Array.Clear(szAttrNoText, 0, 100);
-            Array.Clear(szSendUDTmp, 0, 100);
-            Array.Clear(szSendUDText, 0, 100);
-            Array.Clear(szDownloadUDTmp, 0, 100);
-            Array.Clear(szDownloadUDText, 0, 100);
-            Array.Clear(szCommandReset, 0, 100);
-            Array.Clear(szCommandResetText, 0, 100);
-            Array.Clear(szSendStandardTag, 0, 100);
-            Array.Clear(szDownloadStandardTag, 0, 100);
+            Array.Clear(szCounterTmp, 0, Const.MAX_COUNTER);
+            Array.Clear(szAttrNoTmp, 0, Const.MAX_ATTRNO);
+            Array.Clear(szAttrNoText, 0, Const.MAX_ATTRNO);
+            Array.Clear(szSendUDTmp, 0, Const.MAX_SEND_UD);
+            Array.Clear(szSendUDText, 0, Const.MAX_SEND_UD);
+            Array.Clear(szDownloadUDTmp, 0, Const.MAX_DOWNLOAD_UD);
+            Array.Clear(szDownloadUDText, 0, Const.MAX_DOWNLOAD_UD);
+            Array.Clear(szCommandReset, 0, Const.MAX_COMMAND_RESET);
+            Array.Clear(szCommandResetText, 0, Const.MAX_COMMAND_RESET);
+            Array.Clear(szSendStandardTag, 0, Const.MAX_SEND_STANDARD_TAG);
+            Array.Clear(szDownloadStandardTag, 0, Const.MAX_DOWNLOAD_STANDARD_TAG);
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace CaptionService
 
         public const int MAX_ERROR_MSG = 300;
         /// <summary>
-        /// These sizes set the CommonBase arrays. ClearTmpConfig clears a fixed 100 entries of
-        /// each, so any of them below 100 makes it throw.
+        /// These sizes set the CommonBase arrays.
         /// </summary>
         public const int MAX_COUNTER = 100;
         public const int MAX_ATTRNO = 100;

@@ -154,7 +154,7 @@ namespace CaptionService
             metroButtonDeleteIni.Enabled = true;
 
             baseObj.ClearTmpConfig();
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_COUNTER; iNum++)
             {
                 if (iNum < 10)
                 {
@@ -168,7 +168,7 @@ namespace CaptionService
                 CommonBase.szCounterTmp[iNum] = SetupIniIP.IniReadValue(mname, mcntname, CommonBase.szIniFileName);
             }
 
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_ATTRNO; iNum++)
             {
                 if (iNum < 10)
                 {
@@ -184,7 +184,7 @@ namespace CaptionService
                 CommonBase.szAttrNoText[iNum] = SetupIniIP.IniReadValue(mname, matname, CommonBase.szIniFileName);
             }
 
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_SEND_UD; iNum++)
             {
                 if (iNum < 10)
                 {
@@ -199,7 +199,7 @@ namespace CaptionService
                 CommonBase.szSendUDTmp[iNum] = SetupIniIP.IniReadValue(mname, mUDname, CommonBase.szIniFileName);
                 CommonBase.szSendUDText[iNum] = SetupIniIP.IniReadValue(mname, mUDTname, CommonBase.szIniFileName);
             }
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_DOWNLOAD_UD; iNum++)
             {
                 if (iNum < 10)
                 {
@@ -214,7 +214,7 @@ namespace CaptionService
                 CommonBase.szDownloadUDTmp[iNum] = SetupIniIP.IniReadValue(mname, mDUDname, CommonBase.szIniFileName);
                 CommonBase.szDownloadUDText[iNum] = SetupIniIP.IniReadValue(mname, mDUDTname, CommonBase.szIniFileName);
             }
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_COMMAND_RESET; iNum++)
             {
                 if (iNum < 10)
                 {
@@ -222,7 +222,7 @@ namespace CaptionService
                 }
                 else
                 {
-                    mcounternumber = iNum.ToString() ?? "";
+                    mcounternumber = iNum.ToString();
                 }
                 mCMDname = "machine_cmdreset_" + mcounternumber;
                 mCMDTname = "machine_cmdreset_T" + mcounternumber;
@@ -230,13 +230,13 @@ namespace CaptionService
                 CommonBase.szCommandResetText[iNum] = SetupIniIP.IniReadValue(mname, mCMDTname, CommonBase.szIniFileName);
             }
 
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_SEND_STANDARD_TAG; iNum++)
             {
                 mcounternumber = iNum.ToString();
                 standards = "machine_standards_" + mcounternumber;
                 CommonBase.szSendStandardTag[iNum] = SetupIniIP.IniReadValue(mname, standards, CommonBase.szIniFileName);
             }
-            for (int iNum = 0; iNum < 100; iNum++)
+            for (int iNum = 0; iNum < Const.MAX_DOWNLOAD_STANDARD_TAG; iNum++)
             {
                 mcounternumber = iNum.ToString();
                 standardd = "machine_standardd_" + mcounternumber;

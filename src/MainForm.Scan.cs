@@ -590,17 +590,17 @@ namespace CaptionService
             // delete not available
             metroButtonDeleteIni.Enabled = false;
             //ini file
-            Array.Clear(CommonBase.szCounterTmp, 0, 100);
-            Array.Clear(CommonBase.szAttrNoTmp, 0, 100);
-            Array.Clear(CommonBase.szAttrNoText, 0, 100);
-            Array.Clear(CommonBase.szSendUDTmp, 0, 100);
-            Array.Clear(CommonBase.szSendUDText, 0, 100);
-            Array.Clear(CommonBase.szSendStandardTag, 0, 100);
-            Array.Clear(CommonBase.szDownloadStandardTag, 0, 100);
-            Array.Clear(CommonBase.szDownloadUDTmp, 0, 100);
-            Array.Clear(CommonBase.szDownloadUDText, 0, 100);
-            Array.Clear(CommonBase.szCommandReset, 0, 100);
-            Array.Clear(CommonBase.szCommandResetText, 0, 100);
+            Array.Clear(CommonBase.szCounterTmp, 0, Const.MAX_COUNTER);
+            Array.Clear(CommonBase.szAttrNoTmp, 0, Const.MAX_ATTRNO);
+            Array.Clear(CommonBase.szAttrNoText, 0, Const.MAX_ATTRNO);
+            Array.Clear(CommonBase.szSendUDTmp, 0, Const.MAX_SEND_UD);
+            Array.Clear(CommonBase.szSendUDText, 0, Const.MAX_SEND_UD);
+            Array.Clear(CommonBase.szSendStandardTag, 0, Const.MAX_SEND_STANDARD_TAG);
+            Array.Clear(CommonBase.szDownloadStandardTag, 0, Const.MAX_DOWNLOAD_STANDARD_TAG);
+            Array.Clear(CommonBase.szDownloadUDTmp, 0, Const.MAX_DOWNLOAD_UD);
+            Array.Clear(CommonBase.szDownloadUDText, 0, Const.MAX_DOWNLOAD_UD);
+            Array.Clear(CommonBase.szCommandReset, 0, Const.MAX_COMMAND_RESET);
+            Array.Clear(CommonBase.szCommandResetText, 0, Const.MAX_COMMAND_RESET);
             // data update
             UpdateInfo();
             // refresh machine name

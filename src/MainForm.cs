@@ -370,9 +370,9 @@ namespace CaptionService
         {
             if (this.metroCheckBoxEnableLogger.Checked)
             {
-                // Caps the on-screen log at 1000 entries by clearing it completely, not by
-                // trimming the oldest ones.
-                if (this.listBoxLogger.Items.Count >= 1000)
+                // Caps the on-screen log at MAX_LOG_NUMBER entries by clearing it completely, not
+                // by trimming the oldest ones.
+                if (this.listBoxLogger.Items.Count >= Const.MAX_LOG_NUMBER)
                 {
                     this.listBoxLogger.Items.Clear();
                 }

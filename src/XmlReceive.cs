@@ -31,7 +31,7 @@ namespace CaptionService
                 srvcode = xmlReceive.payload.param.data_request.datainfo.parameter.key;
             }
 
-            xmlResponse.srvcode.value = "100";
+            xmlResponse.srvcode.value = Const.SRV_RESPONSE_FAIL;
             xmlResponse.srvver.value = "1.0";
             xmlResponse.payload.param.data.exec.status.code = "0";
 
@@ -106,7 +106,7 @@ namespace CaptionService
                             {
                                 dataObj.SetTagValueText(machines.szProjIP, machines.szProjName, machines.tMachineCounterDownloadStd[machines.kMachineCounterDownloadStd.IndexOf(counterList)], attr_value);
                                 xmlResponse.payload.param.data.exec.status.description = "成功接收生產數據";
-                                xmlResponse.srvcode.value = "000";
+                                xmlResponse.srvcode.value = Const.SRV_RESPONSE_SUCCESS;
                                 attrNoFinded = true;
                                 break;
                             }
@@ -121,7 +121,7 @@ namespace CaptionService
                                     int idx = machines.txMachineCounterDownloadUD.IndexOf(ud);
                                     dataObj.SetTagValueText(machines.szProjIP, machines.szProjName, machines.tMachineCounterDownloadUD[idx], attr_value);
                                     xmlResponse.payload.param.data.exec.status.description = "成功接收生產數據";
-                                    xmlResponse.srvcode.value = "000";
+                                    xmlResponse.srvcode.value = Const.SRV_RESPONSE_SUCCESS;
                                     break;
                                 }
                             }
@@ -146,7 +146,7 @@ namespace CaptionService
 
             bool machineFinded = false;
 
-            xmlResponse.srvcode.value = "100";
+            xmlResponse.srvcode.value = Const.SRV_RESPONSE_FAIL;
 
             foreach (var row in data.row)
             {
@@ -185,7 +185,7 @@ namespace CaptionService
                                 int mlIndex = machines.txMachineCmdReset.IndexOf(maintList);
                                 dataObj.SetTagValueText(machines.szProjIP, machines.szProjName, machines.tMachineCmdReset[mlIndex], command_value);
                                 xmlResponse.payload.param.data.exec.status.description = "成功接遠端命令";
-                                xmlResponse.srvcode.value = "000";
+                                xmlResponse.srvcode.value = Const.SRV_RESPONSE_SUCCESS;
                                 break;
                             }
                         }
