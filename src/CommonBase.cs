@@ -205,7 +205,6 @@ namespace CaptionService
         public void InitMachineInfoList ()
         {
             MachineInfoList.Clear();
-            Utility util = new Utility();
 
             foreach (string card in szDetectList)
             {

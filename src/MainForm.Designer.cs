@@ -1447,7 +1447,7 @@ namespace CaptionService
             this.comboBoxWaProj.TabIndex = 42;
             this.comboBoxWaProj.UseCustomBackColor = true;
             this.comboBoxWaProj.UseSelectable = true;
-            this.comboBoxWaProj.SelectedIndexChanged += new System.EventHandler(this.metroComboBox1_SelectedIndexChanged);
+            this.comboBoxWaProj.SelectedIndexChanged += new System.EventHandler(this.comboBoxWaProj_SelectedIndexChanged);
             // 
             // metroButtonRefreshList
             // 

@@ -24,16 +24,12 @@ namespace CaptionService
             string mname = "";
             string mcounternumber = "";
             string mcntname = "";
-            string mattrnumber = "";
             string maname = "";
             string matname = "";
-            string mUDnumber = "";
             string mUDname = "";
             string mUDTname = "";
-            string mDUDnumber = "";
             string mDUDname = "";
             string mDUDTname = "";
-            string mCMDnumber = "";
             string mCMDname = "";
             string mCMDTname = "";
             string standards = "";
@@ -57,7 +53,6 @@ namespace CaptionService
 
             mcounternumber = string.Empty;
 
-            mattrnumber = string.Empty;
             mUDTname = string.Empty;
             if (numericUpDown2.Value < 100)
             {
@@ -75,7 +70,6 @@ namespace CaptionService
 
             mcounternumber = string.Empty;
 
-            mUDnumber = string.Empty;
             mUDname = string.Empty;
             mUDTname = string.Empty;
             if (numericUpDown3.Value < 100)
@@ -97,7 +91,6 @@ namespace CaptionService
             
 
 
-            mDUDnumber = string.Empty;
             mDUDname = string.Empty;
             mDUDTname = string.Empty;
             if (numericUpDown5.Value < 100)
@@ -118,7 +111,6 @@ namespace CaptionService
             
 
 
-            mCMDnumber = string.Empty;
             mCMDname = string.Empty;
             mCMDTname = string.Empty;
             if (numericUpDown4.Value < 100)
@@ -491,22 +483,6 @@ namespace CaptionService
         private void metroButtonRefleshList2_Click(object sender, EventArgs e)
         {
             InitailizeStandardList();
-        }
-
-        private void metroComboBox1_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            daoObj.GetProjectTagList(comboBoxWaProj.Text);
-            listBoxTagList.Items.Clear();
-            listBoxTagList.Items.AddRange(DAO.objTagList.Tags.ToArray());
-            foreach (DAO.CpProjectShort aP in DAO.objProjectList.Projects)
-            { 
-                if (aP.ProjName == comboBoxWaProj.Text)
-                {
-                    metroLabelProjIP.Text = aP.ProjIP;
-                    baseObj.szAcc = aP.AccessCode;
-                }
-            }
-            
         }
 
 

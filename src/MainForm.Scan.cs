@@ -101,11 +101,7 @@ namespace CaptionService
             int machineStatus = -1;
             // counter
             string remark = string.Empty;
-            string machineCounter = string.Empty;
-            string machineAttrNo = string.Empty;
             int c;
-            // final data
-            string result = string.Empty;
             // clear send xml file
             xmlObj.ClearMachineStatusXml();
             xmlObj.ClearMachineCounterXml();
@@ -118,7 +114,6 @@ namespace CaptionService
             bool srCounterChk = false;
             bool srAttrNoChk = false;
             string msg_dump = string.Empty;
-            int k = 0;
             // mchine_section
             foreach (MachineInfo machine in CommonBase.MachineInfoList)
             {
@@ -247,7 +242,6 @@ namespace CaptionService
                     }
                     c++;
                 }
-                k++;
             }
             // Execute sending xml format
             if (srStatusChk || srCounterChk || srAttrNoChk)
@@ -449,7 +443,6 @@ namespace CaptionService
             string sectionTitle = "machine_" + comboBoxMachineName.Text;
             // Counter tag display variable
             string tag1 = string.Empty;
-            string tag2 = string.Empty; // text
             string tag3 = string.Empty;
             string tag4 = string.Empty; // text
             string tag5 = string.Empty;

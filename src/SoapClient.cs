@@ -13,7 +13,7 @@ namespace CaptionService
     {
         private string sft_url = Properties.Settings.Default.CaptionService_WebReference_IntegrationEntry;
         private IntegrationEntry sftObj = new IntegrationEntry();
-        private XmlMsgRecieve xmlRescieve = new XmlMsgRecieve();
+        private XmlMsgRecieve xmlReceive = new XmlMsgRecieve();
 
         private SFTresponse resp = new SFTresponse();
         private Utility util = new Utility();
@@ -59,7 +59,6 @@ namespace CaptionService
                     resp.msg = ex.ToString();
                     util.writeExecpt(System.DateTime.Now.ToString() + ":   " + ex.ToString());
                     Thread.Sleep(200);
-                    sftObj = null;
                     sftObj = new IntegrationEntry();
                     sftObj.Url = sft_url;
                     continue;
@@ -71,17 +70,17 @@ namespace CaptionService
             {
                 // Parsing happens outside the retry loop, so an unparsable reply throws to the
                 // caller.
-                xmlRescieve = XmlParser.Deserialize<XmlMsgRecieve>(resp.msg);
-                if (xmlRescieve.code.value != "0B2")
+                xmlReceive = XmlParser.Deserialize<XmlMsgRecieve>(resp.msg);
+                if (xmlReceive.code.value != "0B2")
                 {
                     resp.result = -1; 
                 }
 
                 // msg becomes the second param's value; a list of fewer than two params gives an
                 // empty msg.
-                if (xmlRescieve.payload.param.data.datainfo.param.Count > 1)
+                if (xmlReceive.payload.param.data.datainfo.param.Count > 1)
                 {
-                    resp.msg = xmlRescieve.payload.param.data.datainfo.param[1].value;
+                    resp.msg = xmlReceive.payload.param.data.datainfo.param[1].value;
                 }
                 else 
                 {
@@ -111,7 +110,6 @@ namespace CaptionService
                     resp.msg = ex.ToString();
                     util.writeExecpt(System.DateTime.Now.ToString() + ":   " + ex.ToString());
                     Thread.Sleep(200);
-                    sftObj = null;
                     sftObj = new IntegrationEntry();
                     sftObj.Url = sft_url;
                     continue;
@@ -121,14 +119,14 @@ namespace CaptionService
 
             if (resp.result != 0)
             {
-                xmlRescieve = XmlParser.Deserialize<XmlMsgRecieve>(resp.msg);
-                if (xmlRescieve.code.value != "0B2")
+                xmlReceive = XmlParser.Deserialize<XmlMsgRecieve>(resp.msg);
+                if (xmlReceive.code.value != "0B2")
                 {
                     resp.result = -1;
                 }
 
                 // Here msg becomes the reply's own message text instead of a param value.
-                resp.msg = xmlRescieve.msg.value;
+                resp.msg = xmlReceive.msg.value;
             }
             return resp;
         }

@@ -208,8 +208,6 @@ namespace CaptionService
         private XmlMsgMachineUpload xmlAttr = new XmlMsgMachineUpload();
         private XmlMsgMachineUpload xmlGetList = new XmlMsgMachineUpload();
 
-        System.Security.Cryptography.HashAlgorithm algorithm = System.Security.Cryptography.MD5.Create();
-
         public XmlConstructor()
         {
             xmlStatus.service.name = "change.machine.status.process";
@@ -444,7 +442,7 @@ namespace CaptionService
             // xml 직렬화 수행
             System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(T), "");
 
-            StringBuilder bulider = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
 
             System.Xml.XmlWriterSettings setting = new System.Xml.XmlWriterSettings();
             // No indent and no new lines keep the text byte for byte stable, which the request key
@@ -453,10 +451,10 @@ namespace CaptionService
             setting.NewLineHandling = System.Xml.NewLineHandling.None;
             setting.OmitXmlDeclaration = beOmitXmlDecl;
 
-            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(bulider, setting);
+            System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(builder, setting);
             serializer.Serialize(writer, obj, namespaces);
 
-            return (bulider.ToString());
+            return (builder.ToString());
         }
 
         /// <summary>

@@ -91,7 +91,6 @@ namespace CaptionService
                     }
                 }
 
-                int machineIdx = 0;
                 foreach (var machines in CommonBase.MachineInfoList)
                 {
                     if (string.Equals(machines.szMachineNo, machine_no))
@@ -127,7 +126,6 @@ namespace CaptionService
                             }
                         }
                     }
-                    machineIdx++;
                 }
                 
                 
@@ -142,8 +140,6 @@ namespace CaptionService
 
         private void RemoteCommand(XmlMachineData data)
         {
-            Utility utilityObj = new Utility();
-
             bool machineFinded = false;
 
             xmlResponse.srvcode.value = Const.SRV_RESPONSE_FAIL;
@@ -172,7 +168,6 @@ namespace CaptionService
                     }
                 }
 
-                int machineIdx = 0;
                 foreach (var machines in CommonBase.MachineInfoList)
                 {
                     if (string.Equals(machines.szMachineNo, machine_no))
@@ -190,7 +185,6 @@ namespace CaptionService
                             }
                         }
                     }
-                    machineIdx++;
                 }
 
 
